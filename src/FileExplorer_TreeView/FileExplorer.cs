@@ -70,9 +70,9 @@ namespace FileExplorer_TreeView
                 }
                 else
                 {
-                    // Adds a trailing separator so a drive root stays a root. Drive names already
-                    // end in a separator, so "C:\" gives "C:\\".
-                    ParentDirectory = new DirectoryInfo(parentNode.FullPath + "\\");
+                    // Joins "." so a drive root stays a root: "C:\" gives "C:\.", and "/" gives
+                    // "/." where Mono takes "/\" for a malformed network path.
+                    ParentDirectory = new DirectoryInfo(Path.Combine(parentNode.FullPath, "."));
                 }
                 
                 

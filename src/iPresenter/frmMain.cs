@@ -350,7 +350,7 @@ namespace iPresenter
 
         void imageListView1_ItemClick(object sender, ItemClickEventArgs e)
         {
-            string ss = e.Item.FilePath + @"\" + Path.GetFileNameWithoutExtension(e.Item.FileName) + ".nologo";
+            string ss = e.Item.FilePath + @"\" + Path.GetFileName(e.Item.FileName) + ".nologo";
             if (File.Exists(ss))
             {
                 btnNoLogoFileManager.Text = "No Logo";
@@ -583,7 +583,7 @@ namespace iPresenter
                                     {
                                         foreach (FileInfo ri in _hiddenfiles)
                                         {
-                                            if (ri.DirectoryName + @"\" + ri.Name == imageListView1.Items[playindexnumber].FileName)
+                                            if (ri.FullName == imageListView1.Items[playindexnumber].FileName)
                                             {
                                                 skipfile = true;
                                                 break;

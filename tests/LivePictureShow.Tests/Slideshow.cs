@@ -1,0 +1,168 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using iPresenter;
+using LivePictureShow;
+using Microsoft.Win32;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace LivePictureShow.Tests
+{
+    /// <summary>
+    /// A folder of generated pictures, the program's settings in the registry, and the main
+    /// window started on them as the program starts it.
+    /// </summary>
+    public sealed class Slideshow : IDisposable
+    {
+        public static readonly string KeyName = @"SOFTWARE\" + Application.ProductName;
+        public readonly string Folder = NewFolder();
+        public readonly List<string> Files = new List<string>();
+        public frmMain Main;
+        public readonly List<string> Shown = new List<string>();
+
+        public Slideshow(int pictures = 3, Action<RegistryKey> settings = null, bool start = true)
+        {
+            Registry.CurrentUser.DeleteSubKeyTree(KeyName, false);
+            for (int i = 0; i < pictures; i++)
+                Files.Add(Picture(Folder, "pic" + i + ".png", ColorOf(i)));
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(KeyName))
+            {
+                key.SetValue("LastFolder", Folder);
+                key.SetValue("RandomDisplayTime", 1);
+                settings?.Invoke(key);
+            }
+            if (start)
+                Start();
+        }
+
+        public void Start()
+        {
+            Main = new frmMain();
+            Get<PictureBox>("picNowShowing").LoadCompleted += (s, e) => Shown.Add(Get<PictureBox>("picNowShowing").ImageLocation);
+            Main.Show();
+            Assert.True(Pump(() => ProjectorImage != null), "the projector shows no picture");
+        }
+
+        public static Color ColorOf(int i)
+        {
+            return Color.FromArgb(255, (i * 70 + 20) % 256, (i * 40 + 120) % 256, (i * 90 + 200) % 256);
+        }
+
+        public static string NewFolder()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "lps-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            return folder;
+        }
+
+        public static string Picture(string folder, string name, Color color, int width = 64, int height = 48)
+        {
+            string file = Path.Combine(folder, name);
+            using (Bitmap b = new Bitmap(width, height))
+            {
+                using (Graphics g = Graphics.FromImage(b))
+                    g.Clear(color);
+                b.Save(file, ImageFormat.Png);
+            }
+            return file;
+        }
+
+        public T Get<T>(string field)
+        {
+            return Field<T>(Main, field);
+        }
+
+        public static T Field<T>(object o, string field)
+        {
+            return (T)o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+        }
+
+        public void Click(string field)
+        {
+            object o = Main.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Main);
+            if (o is ToolStripItem)
+                ((ToolStripItem)o).PerformClick();
+            else
+                ((Button)o).PerformClick();
+        }
+
+        public Form Projector { get { return Get<Form>("frmshowing"); } }
+
+        public Image ProjectorImage { get { return Field<PictureBox>(Projector, "picShowing").Image; } }
+
+        public string NowShowing { get { return Get<PictureBox>("picNowShowing").ImageLocation; } }
+
+        /// <summary>
+        /// The colour at the centre of the projector's picture, null when it is blank.
+        /// </summary>
+        public Color? ProjectorColor
+        {
+            get
+            {
+                Bitmap b = (Bitmap)ProjectorImage;
+                return b == null ? (Color?)null : b.GetPixel(b.Width / 2, b.Height / 2);
+            }
+        }
+
+        /// <summary>
+        /// Processes the window messages, and so the timers, until the condition holds.
+        /// </summary>
+        public static bool Pump(Func<bool> until, int milliseconds = 8000)
+        {
+            Stopwatch sw = Stopwatch.StartNew();
+            while (!until())
+            {
+                if (sw.ElapsedMilliseconds > milliseconds)
+                    return false;
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            return true;
+        }
+
+        public static void Wait(int milliseconds)
+        {
+            Pump(() => false, milliseconds);
+        }
+
+        /// <summary>
+        /// Acts on the next window that opens and matches, as the user would in a dialog.
+        /// </summary>
+        public static void WhenOpen(Func<Form, bool> match, Action<Form> act)
+        {
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && match(x));
+                if (f == null)
+                    return;
+                t.Stop();
+                t.Dispose();
+                act(f);
+            };
+            t.Start();
+        }
+
+        public static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).First();
+        }
+
+        public void Dispose()
+        {
+            if (Main != null && !Main.IsDisposed)
+                Click("exitToolStripMenuItem");
+            Registry.CurrentUser.DeleteSubKeyTree(KeyName, false);
+            Directory.Delete(Folder, true);
+        }
+    }
+}
