@@ -8,8 +8,10 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Timer = System.Windows.Forms.Timer;
 using iPresenter;
 using LivePictureShow;
+using Manina.Windows.Forms;
 using Microsoft.Win32;
 using Xunit;
 
@@ -23,11 +25,15 @@ namespace LivePictureShow.Tests
     /// </summary>
     public sealed class Slideshow : IDisposable
     {
-        public static readonly string KeyName = @"SOFTWARE\" + Application.ProductName;
+        /// <summary>
+        /// The program's key: Application.ProductName names the calling assembly's product.
+        /// </summary>
+        public static readonly string KeyName = @"SOFTWARE\" + typeof(frmMain).Assembly.GetCustomAttribute<AssemblyProductAttribute>().Product;
         public readonly string Folder = NewFolder();
         public readonly List<string> Files = new List<string>();
         public frmMain Main;
         public readonly List<string> Shown = new List<string>();
+        public string Selected;
 
         public Slideshow(int pictures = 3, Action<RegistryKey> settings = null, bool start = true)
         {
@@ -48,6 +54,7 @@ namespace LivePictureShow.Tests
         {
             Main = new frmMain();
             Get<PictureBox>("picNowShowing").LoadCompleted += (s, e) => Shown.Add(Get<PictureBox>("picNowShowing").ImageLocation);
+            Get<PictureBox>("picSelected").LoadCompleted += (s, e) => Selected = Get<PictureBox>("picSelected").ImageLocation;
             Main.Show();
             Assert.True(Pump(() => ProjectorImage != null), "the projector shows no picture");
         }
@@ -95,6 +102,43 @@ namespace LivePictureShow.Tests
                 ((Button)o).PerformClick();
         }
 
+        /// <summary>
+        /// A left click on the middle of item i in the Thumbnails view; returns its file once the
+        /// selected preview shows it.
+        /// </summary>
+        public string ClickItem(int i)
+        {
+            ImageListView list = Get<ImageListView>("imageListView1");
+            Size cell = new Size(list.ThumbnailSize.Width + 8, list.ThumbnailSize.Height + 28);
+            int cols = Math.Max(1, list.ClientSize.Width / cell.Width);
+            MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, (i % cols) * cell.Width + cell.Width / 2, (i / cols) * cell.Height + cell.Height / 2, 0);
+            Invoke(list, "OnMouseDown", click);
+            string file = list.Items[i].FileName;
+            Assert.True(Pump(() => Selected == file), "the selected preview does not show the clicked item");
+            return file;
+        }
+
+        /// <summary>
+        /// Calls a control's protected event method, as the window system does on a click or key.
+        /// </summary>
+        public static void Invoke(Control c, string method, EventArgs e)
+        {
+            typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { e });
+        }
+
+        public Color ColorOfFile(string file)
+        {
+            return ColorOf(Files.IndexOf(file));
+        }
+
+        public ImageListView List { get { return Get<ImageListView>("imageListView1"); } }
+
+        public string[] Listed { get { return Enumerable.Range(0, List.Items.Count).Select(i => List.Items[i].FileName).ToArray(); } }
+
+        public string Status { get { return Get<ToolStripStatusLabel>("toolStripStatusLabel").Text; } }
+
+        public Timer ChangeTimer { get { return Get<Timer>("timerChangePicture"); } }
+
         public Form Projector { get { return Get<Form>("frmshowing"); } }
 
         public Image ProjectorImage { get { return Field<PictureBox>(Projector, "picShowing").Image; } }
@@ -124,6 +168,8 @@ namespace LivePictureShow.Tests
                 if (sw.ElapsedMilliseconds > milliseconds)
                     return false;
                 Application.DoEvents();
+                // Mono raises Application.Idle only from its own message loop.
+                typeof(Application).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("RaiseIdle", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { EventArgs.Empty });
                 Thread.Sleep(10);
             }
             return true;
@@ -139,7 +185,7 @@ namespace LivePictureShow.Tests
         /// </summary>
         public static void WhenOpen(Func<Form, bool> match, Action<Form> act)
         {
-            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 100 };
+            Timer t = new Timer { Interval = 100 };
             t.Tick += (s, e) =>
             {
                 Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && match(x));
