@@ -32,11 +32,15 @@ namespace LivePictureShow.Tests
                 hidden.Attributes |= FileAttributes.Hidden;
 
                 var treeView = new TreeView();
-                var node = new TreeNode(root);
-                node.Nodes.Add("");
-                treeView.Nodes.Add(node);
-
-                new FileExplorer().EnumerateDirectory(node);
+                var explorer = new FileExplorer();
+                explorer.CreateTree(treeView);
+                // expanded from its drive down, as the example's user does
+                TreeNode node = treeView.Nodes.Cast<TreeNode>().Single(n => n.Text == Path.GetPathRoot(root));
+                foreach (string part in root.Substring(node.Text.Length).Split(Path.DirectorySeparatorChar))
+                {
+                    node = explorer.EnumerateDirectory(node).Nodes.Cast<TreeNode>().Single(n => n.Text == part);
+                }
+                explorer.EnumerateDirectory(node);
 
                 var children = node.Nodes.Cast<TreeNode>().ToList();
                 Assert.Equal(new[] { "a", "b" }, children.Select(n => n.Text).OrderBy(t => t));
