@@ -166,23 +166,7 @@ namespace Manina.Windows.Forms
 
         private int CompareItems(ImageListViewItem a, ImageListViewItem b)
         {
-            switch (SortColumn)
-            {
-                case ColumnType.FilePath:
-                    return string.Compare(a.FilePath, b.FilePath, StringComparison.OrdinalIgnoreCase);
-                case ColumnType.FileSize:
-                    return FileSize(a.FileName).CompareTo(FileSize(b.FileName));
-                case ColumnType.DateModified:
-                    return File.GetLastWriteTime(a.FileName).CompareTo(File.GetLastWriteTime(b.FileName));
-                default:
-                    return string.Compare(a.Text, b.Text, StringComparison.OrdinalIgnoreCase);
-            }
-        }
-
-        private static long FileSize(string fileName)
-        {
-            FileInfo info = new FileInfo(fileName);
-            return info.Exists ? info.Length : 0;
+            return string.Compare(a.Text, b.Text, StringComparison.OrdinalIgnoreCase);
         }
 
         private void Renumber()
@@ -290,12 +274,6 @@ namespace Manina.Windows.Forms
         {
             base.OnResize(e);
             UpdateLayout();
-        }
-
-        protected override void OnFontChanged(EventArgs e)
-        {
-            base.OnFontChanged(e);
-            Invalidate();
         }
 
         private Rectangle ItemBounds(int index)

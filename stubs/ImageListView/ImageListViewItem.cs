@@ -15,10 +15,7 @@ namespace Manina.Windows.Forms
 
     public enum ColumnType
     {
-        FileName,
-        FilePath,
-        FileSize,
-        DateModified
+        FileName
     }
 
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
