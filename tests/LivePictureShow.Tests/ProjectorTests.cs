@@ -13,7 +13,7 @@ namespace LivePictureShow.Tests
         static readonly Color Blue = Color.FromArgb(0, 0, 255);
 
         [Fact]
-        public void AClickOnTheProjector_PausesAndBlanksTheShow_AndAnotherResumesIt()
+        public void AClickOnTheProjector_PausesAndBlanksTheShow_AndAKeyPressResumesIt()
         {
             using (Slideshow s = new Slideshow())
             {
@@ -24,10 +24,21 @@ namespace LivePictureShow.Tests
                 Assert.Null(s.Get<PictureBox>("picNowShowing").Image);
                 Assert.Null(s.ProjectorImage);
 
-                Slideshow.Invoke(projector, "OnClick", EventArgs.Empty);
+                Slideshow.Invoke(s.Projector, "OnKeyPress", new KeyPressEventArgs(' '));
                 Assert.Equal("Pause", s.Get<Button>("btnPause").Text);
                 Assert.True(s.ChangeTimer.Enabled);
                 Assert.True(Slideshow.Pump(() => s.ProjectorImage != null), "the show does not resume");
+            }
+        }
+
+        [Fact]
+        public void ClosedByTheOperator_TheProjectorOpensAgainWithTheNextPicture()
+        {
+            using (Slideshow s = new Slideshow())
+            {
+                Form closed = s.Projector;
+                closed.Close();
+                Assert.True(Slideshow.Pump(() => s.Projector != closed && s.Projector.Visible && s.ProjectorImage != null), "no projector shows the show");
             }
         }
 
