@@ -58,19 +58,12 @@ namespace LivePictureShow
 			}
 			try
 			{
-				// The file is read into memory and copied, so it is neither kept open nor locked.
-				Bitmap picture;
-				using (MemoryStream ms = new MemoryStream(File.ReadAllBytes(_location)))
-				using (Image source = Image.FromStream(ms))
+				Bitmap picture = ReadPicture(_location);
+				if (LogoShown())
 				{
-					picture = new Bitmap(source.Width, source.Height);
 					using (Graphics g = Graphics.FromImage(picture))
 					{
-						g.DrawImage(source, 0, 0, source.Width, source.Height);
-						if (LogoShown())
-						{
-							DrawLogo(g, picture.Size);
-						}
+						DrawLogo(g, picture.Size);
 					}
 				}
 				picShowing.Image = picture;
@@ -78,6 +71,24 @@ namespace LivePictureShow
 			catch (Exception)
 			{
 				// a picture that can't be read leaves the window blank
+			}
+		}
+
+		/// <summary>
+		/// A copy of the picture in the file, read into memory so the file is neither kept open
+		/// nor locked.
+		/// </summary>
+		private static Bitmap ReadPicture(string file)
+		{
+			using (MemoryStream ms = new MemoryStream(File.ReadAllBytes(file)))
+			using (Image source = Image.FromStream(ms))
+			{
+				Bitmap picture = new Bitmap(source.Width, source.Height);
+				using (Graphics g = Graphics.FromImage(picture))
+				{
+					g.DrawImage(source, 0, 0, source.Width, source.Height);
+				}
+				return picture;
 			}
 		}
 
@@ -92,8 +103,7 @@ namespace LivePictureShow
 
 		private void DrawLogo(Graphics g, Size size)
 		{
-			using (MemoryStream ms = new MemoryStream(File.ReadAllBytes(_logofile)))
-			using (Image logo = Image.FromStream(ms))
+			using (Image logo = ReadPicture(_logofile))
 			{
 				if (_logoposition == "Full Screen")
 				{

@@ -95,7 +95,7 @@ namespace LivePictureShow.Tests
 
         public void Click(string field)
         {
-            object o = Main.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Main);
+            object o = Get<object>(field);
             if (o is ToolStripItem)
                 ((ToolStripItem)o).PerformClick();
             else
