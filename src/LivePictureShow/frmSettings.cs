@@ -211,6 +211,7 @@ namespace LivePictureShow
 					}
 				}
 			}
+			fd.Dispose();
 		}
 
 		void chkUpNextCountAll_CheckedChanged(object sender, EventArgs e)

@@ -170,6 +170,7 @@ namespace iPresenter
                 picNowShowing.ImageLocation = null;
                 picNowShowing.Image = null;
 
+                foreach (Control c in flowLayoutPanel1.Controls.Cast<Control>().ToList()) c.Dispose();
                 flowLayoutPanel1.Controls.Clear();
                 flowLayoutPanel1.Refresh();
 
@@ -202,7 +203,7 @@ namespace iPresenter
                         // changes take effect before LoadSettings runs on close.
                         if (useSlideShowFolderToolStripMenuItem.Checked == true && Registration.IsLicenseValid() && e.SettingValue != string.Empty && Directory.Exists(e.SettingValue))
                         {
-                            ChangeWorkingFolder(e.SettingValue);
+                            ChangeWorkingFolder(e.SettingValue, false);
                         }
                         break;
                     }
@@ -406,6 +407,7 @@ namespace iPresenter
                         timerChangePicture.Stop();
                         picNowShowing.Tag = string.Empty;
                         picNowShowing.ImageLocation = m.FileName;
+                        foreach (Control c in flowLayoutPanel1.Controls.Cast<Control>().ToList()) c.Dispose();
                         flowLayoutPanel1.Controls.Clear();
                     }
                     return;
@@ -491,8 +493,8 @@ namespace iPresenter
 
                 {
 
-                    // see if up next items need to be shown
-                    if (flowLayoutPanel1.Controls.Count > 0)
+                    // see if up next items need to be shown, unless a sponsor image was just picked
+                    if (PICTUREFOUND == false && flowLayoutPanel1.Controls.Count > 0)
                     {
                         for (int m = 0; m < flowLayoutPanel1.Controls.Count; m++)
                         {
@@ -508,6 +510,7 @@ namespace iPresenter
                                 picNowShowing.Tag = string.Empty;
                                 picNowShowing.ImageLocation = k.FileName;
                                 flowLayoutPanel1.Controls.RemoveAt(m);
+                                k.Dispose();
                                 timerChangePicture.Interval = nudUpNextDisplayTime * 1000;
                                 // Restarts here and below check the Pause button caption, not
                                 // _mode. The button and the projector event each change that
@@ -711,7 +714,8 @@ namespace iPresenter
         private void btnDelete_Click(object sender, EventArgs e)
         {
             // Tag holds the list index recorded on the last item click. It is cleared after a
-            // delete so a second press does nothing.
+            // delete so a second press does nothing. The entry itself is found by its file name,
+            // as the list can be re-sorted or shortened between the click and the press.
             if (picSelected.Tag != null)
             {
                 //delete the selected file
@@ -725,7 +729,9 @@ namespace iPresenter
                         File.Delete(filename);
                         // The file is deleted before the list entry is removed. If File.Delete
                         // throws, the list is left unchanged and the error is shown.
-                        imageListView1.Items.RemoveAt(Convert.ToInt32(picSelected.Tag));
+                        for (int i = imageListView1.Items.Count - 1; i >= 0; i--)
+                            if (imageListView1.Items[i].FileName == filename)
+                                imageListView1.Items.RemoveAt(i);
                         picSelected.Tag = null;
                     }
                     catch (Exception ex)
@@ -873,7 +879,9 @@ namespace iPresenter
             {
                 if (((UpNextItem)flowLayoutPanel1.Controls[i]).ItemGuid == e.ItemGuid)
                 {
+                    Control removed = flowLayoutPanel1.Controls[i];
                     flowLayoutPanel1.Controls.RemoveAt(i);
+                    removed.Dispose();
                     break;
                 }
             }
@@ -1058,6 +1066,7 @@ namespace iPresenter
 
                 // Queue, exclusions and selection all belong to the old folder, so they are reset
                 // before the new one loads.
+                foreach (Control c in flowLayoutPanel1.Controls.Cast<Control>().ToList()) c.Dispose();
                 flowLayoutPanel1.Controls.Clear();
 
                 List<string> items = new List<string>();
@@ -1236,6 +1245,7 @@ namespace iPresenter
                 // Light Painting Studio mode drops the queue, blanks the screen and hides the
                 // controls that only make sense for a timed slideshow.
                 timerChangePicture.Stop();
+                foreach (Control c in flowLayoutPanel1.Controls.Cast<Control>().ToList()) c.Dispose();
                 flowLayoutPanel1.Controls.Clear();
                 flowLayoutPanel1.Refresh();
                 randomToolStripMenuItem.Checked = false;
@@ -2251,6 +2261,7 @@ namespace iPresenter
                         current = 0;
                         infoTimer.Enabled = true;
                     }
+                    DrawToolTip(g, infoLocations[current], infoTexts[current]);
                 }
                 else
                 {
