@@ -64,10 +64,10 @@ namespace iPresenter
 
             string savedfolder = string.Empty;
 
-            RegistryKey ads2 = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\" + Application.ProductName);
-            if (ads2 != null)
+            RegistryKey key = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\" + Application.ProductName);
+            if (key != null)
             {
-                savedfolder = ads2.GetValue(@"LastFolder") == null ? string.Empty : ads2.GetValue(@"LastFolder").ToString();
+                savedfolder = key.GetValue(@"LastFolder") == null ? string.Empty : key.GetValue(@"LastFolder").ToString();
                 if (Directory.Exists(savedfolder))
                 {
                     _savedactivefolder = savedfolder;
@@ -77,7 +77,7 @@ namespace iPresenter
                 }
                 else savedfolder = string.Empty;
 
-                ads2.Close();
+                key.Close();
             }
             if (savedfolder == string.Empty)
             {
@@ -948,22 +948,22 @@ namespace iPresenter
         #region settings
         private void LoadSettings()
         {
-            RegistryKey ads2 = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\" + Application.ProductName);
-            if (ads2 != null)
+            RegistryKey key = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\" + Application.ProductName);
+            if (key != null)
             {
                 // Defaults apply only when a value is absent. A present value must parse as Int32.
-                nudNewDelay = ads2.GetValue(@"NewDelay") == null ? 30 : Int32.Parse(ads2.GetValue(@"NewDelay").ToString());
+                nudNewDelay = key.GetValue(@"NewDelay") == null ? 30 : Int32.Parse(key.GetValue(@"NewDelay").ToString());
 
-                nudRandomDisplayTime = ads2.GetValue(@"RandomDisplayTime") == null ? 5 : Int32.Parse(ads2.GetValue(@"RandomDisplayTime").ToString());
-                nudUpNextDisplayTime = ads2.GetValue(@"UpNextDisplayTime") == null ? 15 : Int32.Parse(ads2.GetValue(@"UpNextDisplayTime").ToString());
+                nudRandomDisplayTime = key.GetValue(@"RandomDisplayTime") == null ? 5 : Int32.Parse(key.GetValue(@"RandomDisplayTime").ToString());
+                nudUpNextDisplayTime = key.GetValue(@"UpNextDisplayTime") == null ? 15 : Int32.Parse(key.GetValue(@"UpNextDisplayTime").ToString());
 
                 // Values below 1 mean no limit.
-                _upnextcount = ads2.GetValue(@"UpNextCount") == null ? Int32.MaxValue : Int32.Parse(ads2.GetValue(@"UpNextCount").ToString());
+                _upnextcount = key.GetValue(@"UpNextCount") == null ? Int32.MaxValue : Int32.Parse(key.GetValue(@"UpNextCount").ToString());
                 if (_upnextcount < 1) _upnextcount = Int32.MaxValue;
 
                 if (Registration.IsLicenseValid())
                 {
-                    string logofile = ads2.GetValue(@"LogoFile") == null ? string.Empty : (string)ads2.GetValue(@"LogoFile");
+                    string logofile = key.GetValue(@"LogoFile") == null ? string.Empty : (string)key.GetValue(@"LogoFile");
                
                     if (File.Exists(logofile))
                         _logofile = logofile;
@@ -979,13 +979,13 @@ namespace iPresenter
                         }
                     }
                     
-                    _logoposition = ads2.GetValue(@"LogoPosition") == null || ads2.GetValue(@"LogoPosition").ToString() == string.Empty ? "Bottom Right" : (string)ads2.GetValue(@"LogoPosition");
+                    _logoposition = key.GetValue(@"LogoPosition") == null || key.GetValue(@"LogoPosition").ToString() == string.Empty ? "Bottom Right" : (string)key.GetValue(@"LogoPosition");
 
 
                     // 0 disables sponsor images. Without a valid license the setting is forced to
                     // 0 below.
-                    _sponsorfilecountersetting = ads2.GetValue(@"SponsorFileCounter") == null ? 5 : Int32.Parse(ads2.GetValue(@"SponsorFileCounter").ToString());
-                    string sponsorfolder = ads2.GetValue(@"SponsorFolder") == null ? string.Empty : (string)ads2.GetValue(@"SponsorFolder");
+                    _sponsorfilecountersetting = key.GetValue(@"SponsorFileCounter") == null ? 5 : Int32.Parse(key.GetValue(@"SponsorFileCounter").ToString());
+                    string sponsorfolder = key.GetValue(@"SponsorFolder") == null ? string.Empty : (string)key.GetValue(@"SponsorFolder");
                     // A configured folder that does not exist leaves the previous sponsor folder
                     // in place.
                     if (sponsorfolder != string.Empty && Directory.Exists(sponsorfolder))
@@ -999,7 +999,7 @@ namespace iPresenter
                     _sponsorfolder = string.Empty;
                 }
 
-                ads2.Close();
+                key.Close();
             }
         }
         #endregion
@@ -1172,10 +1172,10 @@ namespace iPresenter
 
             if (Registration.IsLicenseValid())
             {
-                RegistryKey ads2 = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\" + Application.ProductName);
-                if (ads2 != null)
+                RegistryKey key = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\" + Application.ProductName);
+                if (key != null)
                 {
-                    string slideshowfolder = ads2.GetValue(@"SlideShowFolder") == null ? string.Empty : (string)ads2.GetValue(@"SlideShowFolder");
+                    string slideshowfolder = key.GetValue(@"SlideShowFolder") == null ? string.Empty : (string)key.GetValue(@"SlideShowFolder");
                     if (slideshowfolder != string.Empty && Directory.Exists(slideshowfolder))
                     {
                         // The current folder is remembered so that unchecking returns to it.
@@ -1189,7 +1189,7 @@ namespace iPresenter
                         MessageBox.Show(this,"Your slide show folder does not exist or is not setup.");
                     }
 
-                    ads2.Close();
+                    key.Close();
                 }
             }
             else
