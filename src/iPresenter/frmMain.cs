@@ -33,9 +33,9 @@ namespace iPresenter
         /// These defaults match the ones LoadSettings uses when a registry value is absent. All
         /// times are in seconds.
         /// </summary>
-        double nudNewDelay = 30;
-        private int nudRandomDisplayTime = 5;
-        int nudUpNextDisplayTime = 15;
+        double _newdelay = 30;
+        private int _randomdisplaytime = 5;
+        int _upnextdisplaytime = 15;
         /// <summary>
         /// Int32.MaxValue means random picks may come from the whole list.
         /// </summary>
@@ -453,7 +453,7 @@ namespace iPresenter
                                     picNowShowing.Tag = @"sponsorfile";
                                     picNowShowing.ImageLocation = filenames[_nextsponsorfiletoshow];
                                     _nextsponsorfiletoshow++;
-                                    timerChangePicture.Interval = nudRandomDisplayTime * 1000;
+                                    timerChangePicture.Interval = _randomdisplaytime * 1000;
                                     PICTUREFOUND = true;
                                 }
                             }
@@ -472,7 +472,7 @@ namespace iPresenter
                                     picNowShowing.Tag = @"sponsorfile";
                                     picNowShowing.ImageLocation = filenames[_nextsponsorfiletoshow];
                                     _nextsponsorfiletoshow++;
-                                    timerChangePicture.Interval = nudRandomDisplayTime * 1000;
+                                    timerChangePicture.Interval = _randomdisplaytime * 1000;
                                     PICTUREFOUND = true;
                                 }
                             }
@@ -500,7 +500,7 @@ namespace iPresenter
                         {
                             UpNextItem k = (UpNextItem)flowLayoutPanel1.Controls[m];
                             // Manual additions are due at once because they use Now minus 1 ms.
-                            // New arrivals become due only nudNewDelay seconds after they are
+                            // New arrivals become due only _newdelay seconds after they are
                             // found. Items are checked in panel order and the first due one wins,
                             // which is not necessarily the earliest.
                             if (k.DelayedUntil < DateTime.Now)
@@ -511,7 +511,7 @@ namespace iPresenter
                                 picNowShowing.ImageLocation = k.FileName;
                                 flowLayoutPanel1.Controls.RemoveAt(m);
                                 k.Dispose();
-                                timerChangePicture.Interval = nudUpNextDisplayTime * 1000;
+                                timerChangePicture.Interval = _upnextdisplaytime * 1000;
                                 // Restarts here and below check the Pause button caption, not
                                 // _mode. The button and the projector event each change that
                                 // caption.
@@ -618,7 +618,7 @@ namespace iPresenter
                                     }
                                     else
                                         playindexnumber = 0;
-                                    timerChangePicture.Interval = nudRandomDisplayTime * 1000;
+                                    timerChangePicture.Interval = _randomdisplaytime * 1000;
                                     if (btnPause.Text == "Pause" && lightPaintingStudioToolStripMenuItem.Checked == false)
                                         timerChangePicture.Start();
                                     break;
@@ -819,7 +819,7 @@ namespace iPresenter
                                 FileInfo selected = new FileInfo(ri.FullName);
                                 UpNextItem m = new UpNextItem(selected);
                                 m.UpNextItemRemoveRequested += new UpNextItem.UpNextItemRemoveRequestedEventHandler(c_UpNextItemRemoveRequested);
-                                m.DelayedUntil = DateTime.Now.AddSeconds(nudNewDelay);
+                                m.DelayedUntil = DateTime.Now.AddSeconds(_newdelay);
                                 m.Dock = DockStyle.Bottom;
                                 flowLayoutPanel1.Controls.Add(m);
                                 flowLayoutPanel1.Refresh();
@@ -952,10 +952,10 @@ namespace iPresenter
             if (key != null)
             {
                 // Defaults apply only when a value is absent. A present value must parse as Int32.
-                nudNewDelay = key.GetValue(@"NewDelay") == null ? 30 : Int32.Parse(key.GetValue(@"NewDelay").ToString());
+                _newdelay = key.GetValue(@"NewDelay") == null ? 30 : Int32.Parse(key.GetValue(@"NewDelay").ToString());
 
-                nudRandomDisplayTime = key.GetValue(@"RandomDisplayTime") == null ? 5 : Int32.Parse(key.GetValue(@"RandomDisplayTime").ToString());
-                nudUpNextDisplayTime = key.GetValue(@"UpNextDisplayTime") == null ? 15 : Int32.Parse(key.GetValue(@"UpNextDisplayTime").ToString());
+                _randomdisplaytime = key.GetValue(@"RandomDisplayTime") == null ? 5 : Int32.Parse(key.GetValue(@"RandomDisplayTime").ToString());
+                _upnextdisplaytime = key.GetValue(@"UpNextDisplayTime") == null ? 15 : Int32.Parse(key.GetValue(@"UpNextDisplayTime").ToString());
 
                 // Values below 1 mean no limit.
                 _upnextcount = key.GetValue(@"UpNextCount") == null ? Int32.MaxValue : Int32.Parse(key.GetValue(@"UpNextCount").ToString());
