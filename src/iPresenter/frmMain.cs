@@ -351,8 +351,8 @@ namespace iPresenter
 
         void imageListView1_ItemClick(object sender, ItemClickEventArgs e)
         {
-            string ss = e.Item.FilePath + @"\" + Path.GetFileName(e.Item.FileName) + ".nologo";
-            if (File.Exists(ss))
+            string nologofile = e.Item.FilePath + @"\" + Path.GetFileName(e.Item.FileName) + ".nologo";
+            if (File.Exists(nologofile))
             {
                 btnNoLogoFileManager.Text = "No Logo";
             }
@@ -384,7 +384,7 @@ namespace iPresenter
         {
             try
             {
-                bool PICTUREFOUND = false;
+                bool picturefound = false;
                 // Only the preview is cleared here. Callers that pass true blank the projector
                 // themselves.
                 if (showblackscreen==true)
@@ -403,10 +403,10 @@ namespace iPresenter
                     //we should have something in up next....
                     if (flowLayoutPanel1.Controls.Count > 0)
                     {
-                        UpNextItem m = (UpNextItem)flowLayoutPanel1.Controls[0];
+                        UpNextItem item = (UpNextItem)flowLayoutPanel1.Controls[0];
                         timerChangePicture.Stop();
                         picNowShowing.Tag = string.Empty;
-                        picNowShowing.ImageLocation = m.FileName;
+                        picNowShowing.ImageLocation = item.FileName;
                         foreach (Control c in flowLayoutPanel1.Controls.Cast<Control>().ToList()) c.Dispose();
                         flowLayoutPanel1.Controls.Clear();
                     }
@@ -454,7 +454,7 @@ namespace iPresenter
                                     picNowShowing.ImageLocation = filenames[_nextsponsorfiletoshow];
                                     _nextsponsorfiletoshow++;
                                     timerChangePicture.Interval = _randomdisplaytime * 1000;
-                                    PICTUREFOUND = true;
+                                    picturefound = true;
                                 }
                             }
                             else if (Directory.Exists(_sponsorfolder))
@@ -473,7 +473,7 @@ namespace iPresenter
                                     picNowShowing.ImageLocation = filenames[_nextsponsorfiletoshow];
                                     _nextsponsorfiletoshow++;
                                     timerChangePicture.Interval = _randomdisplaytime * 1000;
-                                    PICTUREFOUND = true;
+                                    picturefound = true;
                                 }
                             }
                         }
@@ -494,37 +494,37 @@ namespace iPresenter
                 {
 
                     // see if up next items need to be shown, unless a sponsor image was just picked
-                    if (PICTUREFOUND == false && flowLayoutPanel1.Controls.Count > 0)
+                    if (picturefound == false && flowLayoutPanel1.Controls.Count > 0)
                     {
-                        for (int m = 0; m < flowLayoutPanel1.Controls.Count; m++)
+                        for (int i = 0; i < flowLayoutPanel1.Controls.Count; i++)
                         {
-                            UpNextItem k = (UpNextItem)flowLayoutPanel1.Controls[m];
+                            UpNextItem item = (UpNextItem)flowLayoutPanel1.Controls[i];
                             // Manual additions are due at once because they use Now minus 1 ms.
                             // New arrivals become due only _newdelay seconds after they are
                             // found. Items are checked in panel order and the first due one wins,
                             // which is not necessarily the earliest.
-                            if (k.DelayedUntil < DateTime.Now)
+                            if (item.DelayedUntil < DateTime.Now)
                             {
                                 //show this item
                                 timerChangePicture.Stop();
                                 picNowShowing.Tag = string.Empty;
-                                picNowShowing.ImageLocation = k.FileName;
-                                flowLayoutPanel1.Controls.RemoveAt(m);
-                                k.Dispose();
+                                picNowShowing.ImageLocation = item.FileName;
+                                flowLayoutPanel1.Controls.RemoveAt(i);
+                                item.Dispose();
                                 timerChangePicture.Interval = _upnextdisplaytime * 1000;
                                 // Restarts here and below check the Pause button caption, not
                                 // _mode. The button and the projector event each change that
                                 // caption.
                                 if (btnPause.Text == "Pause" && lightPaintingStudioToolStripMenuItem.Checked == false)
                                     timerChangePicture.Start();
-                                PICTUREFOUND = true;
+                                picturefound = true;
                                 break;
                             }
                         }
                     }
 
                     // go into the queue for randomization
-                    if (PICTUREFOUND == false)
+                    if (picturefound == false)
                     {
                         // With an empty list, the preview and the projector are both blanked.
                         if (imageListView1.Items.Count > 0)
@@ -537,14 +537,14 @@ namespace iPresenter
                                     // A limit is set only when the list holds more than
                                     // _upnextcount items. The pick is then drawn from the last
                                     // _upnextcount entries in list order. With 100 items and a
-                                    // limit of 10, m is 90 and Next(90, 100) returns an index from
-                                    // 90 to 99. At the default Int32.MaxValue this branch never
-                                    // runs.
+                                    // limit of 10, first is 90 and Next(90, 100) returns an index
+                                    // from 90 to 99. At the default Int32.MaxValue this branch
+                                    // never runs.
                                     if (imageListView1.Items.Count > _upnextcount)
                                     {
-                                        int m = imageListView1.Items.Count - _upnextcount;
-                                        if (m < 0) m = 0;
-                                        playindexnumber = _rnd.Next(m, imageListView1.Items.Count);
+                                        int first = imageListView1.Items.Count - _upnextcount;
+                                        if (first < 0) first = 0;
+                                        playindexnumber = _rnd.Next(first, imageListView1.Items.Count);
                                     }
                                     else
                                         playindexnumber = _rnd.Next(imageListView1.Items.Count);
@@ -563,17 +563,17 @@ namespace iPresenter
                                     bool skipfile = false;
 
                                     // see if it is in the flowpanel.  skip if it is
-                                    for (int m = 0; m < flowLayoutPanel1.Controls.Count; m++)
+                                    for (int i = 0; i < flowLayoutPanel1.Controls.Count; i++)
                                     {
-                                        UpNextItem k = (UpNextItem)flowLayoutPanel1.Controls[m];
+                                        UpNextItem item = (UpNextItem)flowLayoutPanel1.Controls[i];
                                         // A random pick is skipped while it waits in the up-next
                                         // queue with a future DelayedUntil. This keeps a fresh
                                         // arrival from showing early and then showing again when
                                         // its delay ends. Queued items that are already due were
                                         // handled above.
-                                        if (k.DelayedUntil > DateTime.Now)
+                                        if (item.DelayedUntil > DateTime.Now)
                                         {
-                                            if (imageListView1.Items[playindexnumber].FileName == k.FileName)
+                                            if (imageListView1.Items[playindexnumber].FileName == item.FileName)
                                             {
                                                 skipfile = true;
                                                 break;
@@ -584,9 +584,9 @@ namespace iPresenter
                                     // see if it has been hidden for display purposes...skip it if it has
                                     if (skipfile == false && _hiddenfiles != null && _hiddenfiles.Count > 0)
                                     {
-                                        foreach (FileInfo ri in _hiddenfiles)
+                                        foreach (FileInfo hiddenfile in _hiddenfiles)
                                         {
-                                            if (ri.FullName == imageListView1.Items[playindexnumber].FileName)
+                                            if (hiddenfile.FullName == imageListView1.Items[playindexnumber].FileName)
                                             {
                                                 skipfile = true;
                                                 break;
@@ -676,12 +676,12 @@ namespace iPresenter
             if (picSelected.Image != null)
             {
                 FileInfo selected = new FileInfo(picSelected.ImageLocation);
-                UpNextItem m = new UpNextItem(selected);
-                m.UpNextItemRemoveRequested += new UpNextItem.UpNextItemRemoveRequestedEventHandler(c_UpNextItemRemoveRequested);
+                UpNextItem item = new UpNextItem(selected);
+                item.UpNextItemRemoveRequested += new UpNextItem.UpNextItemRemoveRequestedEventHandler(c_UpNextItemRemoveRequested);
                 // One millisecond in the past makes the item due on the next timer tick.
-                m.DelayedUntil = DateTime.Now.AddMilliseconds(-1);
-                m.Dock = DockStyle.Bottom;
-                flowLayoutPanel1.Controls.Add(m);
+                item.DelayedUntil = DateTime.Now.AddMilliseconds(-1);
+                item.Dock = DockStyle.Bottom;
+                flowLayoutPanel1.Controls.Add(item);
                 flowLayoutPanel1.Refresh();
             }
         }
@@ -785,21 +785,21 @@ namespace iPresenter
             timerDirectoryMonitor.Stop();
             try
             {
-                DirectoryInfo dii = new DirectoryInfo(_currentworkingfolder + @"\");
+                DirectoryInfo directory = new DirectoryInfo(_currentworkingfolder + @"\");
                 List<string> items = new List<string>();
                 {
-                    foreach (FileInfo ri in dii.GetFiles())
+                    foreach (FileInfo file in directory.GetFiles())
                     {
                         bool itemfound = false;
                         // Files without an image extension count as already known, so they are
                         // never added. Known files are matched by full path with an exact string
                         // comparison.
-                        if (ri.Extension.ToLower() == ".jpg" || ri.Extension.ToLower() == ".jpeg" || ri.Extension.ToLower() == ".gif" ||
-                        ri.Extension.ToLower() == ".bmp" || ri.Extension.ToLower() == ".wmf" || ri.Extension.ToLower() == ".png")
+                        if (file.Extension.ToLower() == ".jpg" || file.Extension.ToLower() == ".jpeg" || file.Extension.ToLower() == ".gif" ||
+                        file.Extension.ToLower() == ".bmp" || file.Extension.ToLower() == ".wmf" || file.Extension.ToLower() == ".png")
                         {
-                            for (int ss = 0; ss < imageListView1.Items.Count; ss++)
+                            for (int i = 0; i < imageListView1.Items.Count; i++)
                             {
-                                if (ri.FullName == imageListView1.Items[ss].FileName)
+                                if (file.FullName == imageListView1.Items[i].FileName)
                                 {
                                     itemfound = true;
                                     break;
@@ -812,16 +812,16 @@ namespace iPresenter
                         }
                         if (itemfound == false)
                         {
-                            imageListView1.Items.Add(ri.FullName);
+                            imageListView1.Items.Add(file.FullName);
                             newfilesfound = true;
                             if (_mode == DisplayMode.Normal)
                             {
-                                FileInfo selected = new FileInfo(ri.FullName);
-                                UpNextItem m = new UpNextItem(selected);
-                                m.UpNextItemRemoveRequested += new UpNextItem.UpNextItemRemoveRequestedEventHandler(c_UpNextItemRemoveRequested);
-                                m.DelayedUntil = DateTime.Now.AddSeconds(_newdelay);
-                                m.Dock = DockStyle.Bottom;
-                                flowLayoutPanel1.Controls.Add(m);
+                                FileInfo selected = new FileInfo(file.FullName);
+                                UpNextItem item = new UpNextItem(selected);
+                                item.UpNextItemRemoveRequested += new UpNextItem.UpNextItemRemoveRequestedEventHandler(c_UpNextItemRemoveRequested);
+                                item.DelayedUntil = DateTime.Now.AddSeconds(_newdelay);
+                                item.Dock = DockStyle.Bottom;
+                                flowLayoutPanel1.Controls.Add(item);
                                 flowLayoutPanel1.Refresh();
                                 // In Light Painting Studio mode the queue was just emptied by the
                                 // last show. The new file is therefore the first item and is shown
@@ -835,7 +835,7 @@ namespace iPresenter
                             else
                             {
                                 picNowShowing.Tag = string.Empty;
-                                picNowShowing.ImageLocation = ri.FullName;
+                                picNowShowing.ImageLocation = file.FullName;
                             }
 
                         }
@@ -1072,16 +1072,16 @@ namespace iPresenter
                 List<string> items = new List<string>();
                 _hiddenfiles.Clear();
 
-                // The trailing separator makes dii.FullName end in one, so dii.FullName + ri.Name
-                // below forms a full path.
-                DirectoryInfo dii = new DirectoryInfo(folder + @"\");
-                FileInfo[] filesjustfound = dii.GetFiles().OrderBy(p => p.CreationTime).ToArray();
-                foreach (FileInfo ri in filesjustfound)
+                // The trailing separator makes directory.FullName end in one, so
+                // directory.FullName + file.Name below forms a full path.
+                DirectoryInfo directory = new DirectoryInfo(folder + @"\");
+                FileInfo[] filesjustfound = directory.GetFiles().OrderBy(p => p.CreationTime).ToArray();
+                foreach (FileInfo file in filesjustfound)
                 {
-                    if (ri.Extension.ToLower() == ".jpg" || ri.Extension.ToLower() == ".jpeg" || ri.Extension.ToLower() == ".gif" ||
-                        ri.Extension.ToLower() == ".bmp" || ri.Extension.ToLower() == ".wmf" || ri.Extension.ToLower() == ".png")
+                    if (file.Extension.ToLower() == ".jpg" || file.Extension.ToLower() == ".jpeg" || file.Extension.ToLower() == ".gif" ||
+                        file.Extension.ToLower() == ".bmp" || file.Extension.ToLower() == ".wmf" || file.Extension.ToLower() == ".png")
                     {
-                        items.Add(dii.FullName + ri.Name);
+                        items.Add(directory.FullName + file.Name);
                     }
                 }
                 imageListView1.Items.AddRange(items.ToArray());
@@ -1284,17 +1284,17 @@ namespace iPresenter
                     FileInfo selected = new FileInfo(picSelected.ImageLocation);
                     // The marker sits beside the image. Its presence is what switches the button
                     // caption to "No Logo".
-                    string zzz = selected.Directory.FullName + @"\" + selected.Name + ".nologo";
-                    if (File.Exists(zzz))
+                    string nologofile = selected.Directory.FullName + @"\" + selected.Name + ".nologo";
+                    if (File.Exists(nologofile))
                     {
-                        File.Delete(zzz);
+                        File.Delete(nologofile);
                         btnNoLogoFileManager.Text = "Shows Logo";
                     }
                     else
                     {
                         // File.Create returns an open stream. Disposing it at once releases the
                         // handle so the marker can later be deleted.
-                        File.Create(zzz).Dispose();
+                        File.Create(nologofile).Dispose();
 
                         btnNoLogoFileManager.Text = "No Logo";
                     }
