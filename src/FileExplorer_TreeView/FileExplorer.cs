@@ -19,22 +19,22 @@ namespace FileExplorer_TreeView
             {
                 foreach (var drive in DriveInfo.GetDrives())
                 {
-                    TreeNode drives = new TreeNode();
+                    TreeNode driveNode = new TreeNode();
                     if (drive.DriveType == DriveType.CDRom)
                     {
-                        drives.ImageIndex = 1;
-                        drives.SelectedImageIndex = 1;
+                        driveNode.ImageIndex = 1;
+                        driveNode.SelectedImageIndex = 1;
                     }
                     else if (drive.DriveType == DriveType.Fixed)
                     {
-                        drives.ImageIndex = 0;
-                        drives.SelectedImageIndex = 0;
+                        driveNode.ImageIndex = 0;
+                        driveNode.SelectedImageIndex = 0;
                     }
-                    drives.Text = drive.Name;
+                    driveNode.Text = drive.Name;
                     // An empty placeholder child makes the drive show an expand arrow;
                     // EnumerateDirectory removes it before adding subfolders.
-                    drives.Nodes.Add("");
-                    treeView.Nodes.Add(drives);
+                    driveNode.Nodes.Add("");
+                    treeView.Nodes.Add(driveNode);
                     // Returns true once at least one drive is added. If there are no drives, or
                     // the first one throws, it returns false.
                     result = true;
@@ -59,7 +59,7 @@ namespace FileExplorer_TreeView
                 // A path rooted at a node named "Desktop" is rebuilt under the user's desktop
                 // folder. For example, "Desktop\Photos" becomes the desktop path followed by
                 // "\Photos\".
-                if (path.GetValue(0).ToString() == "Desktop")
+                if (path[0] == "Desktop")
                 {
                     string desktopFolder = Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + "\\";
                     for (int i = 1; i < path.Length; i++)
