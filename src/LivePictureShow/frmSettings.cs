@@ -31,9 +31,9 @@ namespace LivePictureShow
 				// A missing value falls back to the designer defaults (30, 5, 15). SaveSettings
 				// writes decimals, which the registry stores as strings such as "30", so
 				// Int32.Parse reads them back.
-				nudNewDelay.Value = (Decimal)(key.GetValue("NewDelay") == null ? 30 : Int32.Parse(key.GetValue("NewDelay").ToString()));
-				nudRandomDisplayTime.Value = (Decimal)(key.GetValue("RandomDisplayTime") == null ? 5 : Int32.Parse(key.GetValue("RandomDisplayTime").ToString()));
-				nudUpNextDisplayTime.Value = (Decimal)(key.GetValue("UpNextDisplayTime") == null ? 15 : Int32.Parse(key.GetValue("UpNextDisplayTime").ToString()));
+				nudNewDelay.Value = key.GetValue("NewDelay") == null ? 30 : Int32.Parse(key.GetValue("NewDelay").ToString());
+				nudRandomDisplayTime.Value = key.GetValue("RandomDisplayTime") == null ? 5 : Int32.Parse(key.GetValue("RandomDisplayTime").ToString());
+				nudUpNextDisplayTime.Value = key.GetValue("UpNextDisplayTime") == null ? 15 : Int32.Parse(key.GetValue("UpNextDisplayTime").ToString());
 				_loadingsetup = true;
 				
 				// -1 is the stored marker for "All" and is written by SaveSettings.
@@ -70,7 +70,7 @@ namespace LivePictureShow
 						txtSlideShowFolder.Text = key.GetValue("SlideShowFolder") == null ? String.Empty : (String)key.GetValue("SlideShowFolder");
 						txtSponsorFolder.Text = key.GetValue("SponsorFolder") == null ? String.Empty : (String)key.GetValue("SponsorFolder");
 						// 0 means sponsor files are never shown.
-						nudSponsorFiles.Value = (Decimal) (key.GetValue("SponsorFileCounter") == null ? 0 : Int32.Parse(key.GetValue("SponsorFileCounter").ToString()));
+						nudSponsorFiles.Value = key.GetValue("SponsorFileCounter") == null ? 0 : Int32.Parse(key.GetValue("SponsorFileCounter").ToString());
 						
 						gbLicensed.Enabled = true;
 						btnLicense.Visible = false;
