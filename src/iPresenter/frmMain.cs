@@ -229,7 +229,7 @@ namespace iPresenter
         
         #region sortstuff
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void frmMain_Load(object sender, EventArgs e)
         {
         }
 
@@ -786,7 +786,6 @@ namespace iPresenter
             try
             {
                 DirectoryInfo directory = new DirectoryInfo(_currentworkingfolder + @"\");
-                List<string> items = new List<string>();
                 {
                     foreach (FileInfo file in directory.GetFiles())
                     {
@@ -816,8 +815,7 @@ namespace iPresenter
                             newfilesfound = true;
                             if (_mode == DisplayMode.Normal)
                             {
-                                FileInfo selected = new FileInfo(file.FullName);
-                                UpNextItem item = new UpNextItem(selected);
+                                UpNextItem item = new UpNextItem(file);
                                 item.UpNextItemRemoveRequested += new UpNextItem.UpNextItemRemoveRequestedEventHandler(c_UpNextItemRemoveRequested);
                                 item.DelayedUntil = DateTime.Now.AddSeconds(_newdelay);
                                 item.Dock = DockStyle.Bottom;
@@ -1218,7 +1216,7 @@ namespace iPresenter
                 // left as it is.
                 if (timerChangePicture.Enabled == false)
                     timerChangePicture.Start();
-                randomToolStripMenuItem.Checked = true; ;
+                randomToolStripMenuItem.Checked = true;
                 lightPaintingStudioToolStripMenuItem.Checked = false;
                 fileNameOrderToolStripMenuItem.Checked = false;
                 btnPause.Visible = true;
@@ -2175,7 +2173,7 @@ namespace iPresenter
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Live Picture Show";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmMain_FormClosing);
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.frmMain_Load);
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();
             this.toolStrip.ResumeLayout(false);
