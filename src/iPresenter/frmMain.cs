@@ -170,8 +170,7 @@ namespace iPresenter
                 picNowShowing.ImageLocation = null;
                 picNowShowing.Image = null;
 
-                foreach (Control c in flowLayoutPanel1.Controls.Cast<Control>().ToList()) c.Dispose();
-                flowLayoutPanel1.Controls.Clear();
+                ClearUpNext();
                 flowLayoutPanel1.Refresh();
 
                 if (frmshowing.IsDisposed)
@@ -407,8 +406,7 @@ namespace iPresenter
                         timerChangePicture.Stop();
                         picNowShowing.Tag = string.Empty;
                         picNowShowing.ImageLocation = item.FileName;
-                        foreach (Control c in flowLayoutPanel1.Controls.Cast<Control>().ToList()) c.Dispose();
-                        flowLayoutPanel1.Controls.Clear();
+                        ClearUpNext();
                     }
                     return;
                 }
@@ -885,6 +883,15 @@ namespace iPresenter
             }
         }
 
+        /// <summary>
+        /// Empties the Up Next panel, disposing the entries that leave it.
+        /// </summary>
+        private void ClearUpNext()
+        {
+            foreach (Control c in flowLayoutPanel1.Controls.Cast<Control>().ToList()) c.Dispose();
+            flowLayoutPanel1.Controls.Clear();
+        }
+
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // The timers are stopped first so that no tick runs against the projector while it
@@ -1064,8 +1071,7 @@ namespace iPresenter
 
                 // Queue, exclusions and selection all belong to the old folder, so they are reset
                 // before the new one loads.
-                foreach (Control c in flowLayoutPanel1.Controls.Cast<Control>().ToList()) c.Dispose();
-                flowLayoutPanel1.Controls.Clear();
+                ClearUpNext();
 
                 List<string> items = new List<string>();
                 _hiddenfiles.Clear();
@@ -1243,8 +1249,7 @@ namespace iPresenter
                 // Light Painting Studio mode drops the queue, blanks the screen and hides the
                 // controls that only make sense for a timed slideshow.
                 timerChangePicture.Stop();
-                foreach (Control c in flowLayoutPanel1.Controls.Cast<Control>().ToList()) c.Dispose();
-                flowLayoutPanel1.Controls.Clear();
+                ClearUpNext();
                 flowLayoutPanel1.Refresh();
                 randomToolStripMenuItem.Checked = false;
                 fileNameOrderToolStripMenuItem.Checked = false;
